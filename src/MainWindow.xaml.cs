@@ -21,6 +21,7 @@ namespace XamGridDateColumn
             usrConfig  ctrl = new usrConfig();
             ctrl._mainWinObj = this;
             container.Children.Add(ctrl);
+            xamGrid1.ItemsSource = ctrl.Col;
         }
         #region notify property changed
         public event PropertyChangedEventHandler PropertyChanged;

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -31,6 +32,12 @@ namespace Infragistics.Controls.Grids
     public class XamGrid : Control
     {
         public IEnumerable ItemsSource { get; set; }
+
+        public bool AutoGenerateColumns { get; set; }
+
+        public EditingSettings EditingSettings { get; set; }
+
+        public Collection<Column> Columns { get; } = new Collection<Column>();
 
         public event EventHandler<ExitEditingCellEventArgs> CellExitingEditMode;
 
@@ -69,6 +76,28 @@ namespace Infragistics.Controls.Grids
     public class Column
     {
         public string Key { get; set; }
+    }
+
+    public class TextColumn : Column
+    {
+    }
+
+    /// <summary>
+    /// A column whose cells are edited in a DatePicker.
+    /// </summary>
+    public class DateColumn : Column
+    {
+    }
+
+    public class EditingSettings
+    {
+        public EditingType AllowEditing { get; set; }
+    }
+
+    public enum EditingType
+    {
+        None,
+        Cell
     }
 
     public class Row
