@@ -40,14 +40,14 @@ namespace XamGridDateColumn
 
         private void XamDialogWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            // The grid is bound only when the dialog loads, so Person must be set before the
+            // The grid is bound only when the dialog loads, so AdvDateConfig must be set before the
             // dialog is shown.
-            AdvDateConfigs.ItemsSource = _colPerson;
+            AdvDateConfigs.ItemsSource = _dtAdvDateConfig.DefaultView;
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
-
+            Close();
         }
 
         private void btnUpdate_Click(object sender, RoutedEventArgs e)

@@ -20,6 +20,14 @@ namespace Infragistics.Controls.Interactions
     public class XamDialogWindow : ContentControl
     {
         public event EventHandler<WindowStateChangedEventArgs> WindowStateChanged;
+
+        /// <summary>
+        /// Hides the dialog; it stays in its container, collapsed.
+        /// </summary>
+        public void Close()
+        {
+            Visibility = Visibility.Collapsed;
+        }
     }
 
     public class WindowStateChangedEventArgs : EventArgs
