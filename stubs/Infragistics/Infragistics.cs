@@ -1,6 +1,7 @@
 // A plain stand-in for the Infragistics WPF controls, for building this program where they can't be
-// had. It holds only the types and members that src/ uses, and its members only hold what is set on
-// them: no grid, editing or dialog behaviour. On Windows the real Infragistics assemblies take its place.
+// had. It holds only the types and members that src/ uses; its members only hold what is set on them
+// and Close() only hides the dialog: no grid or editing behaviour. On Windows the real Infragistics
+// assemblies take its place.
 using System;
 using System.Collections;
 using System.Collections.Generic;
