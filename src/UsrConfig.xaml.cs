@@ -57,8 +57,7 @@ namespace XamGridDateColumn
             DateConfig ctrl = new DateConfig();
             // TryFindResource returns null when no style has that key, which clears the dialog's
             // style.
-            Style style = (Style)ctrl.TryFindResource("XamDialogWindowStyle");
-            ctrl.Style = style;      
+            ctrl.Style = (Style)ctrl.TryFindResource("XamDialogWindowStyle");
             ctrl.AdvDateConfig = _dtPersons;
             ctrl.Person = col;
             // _mainWinObj must be set before this runs, or this line throws.
